@@ -29,19 +29,19 @@ namespace MyTools {
         public override void UpButton() {
             base.UpButton();
 
-            if (Value + PressKey < Maximum) Value += PressKey;
+            if (Value + PressKey <= Maximum) Value += PressKey;
         }
 
         public override void DownButton() {
             base.DownButton();
 
-            if (Value - PressKey > Minimum) Value -= PressKey;
+            if (Value - PressKey >= Minimum) Value -= PressKey;
         }
 
         protected override void OnMouseWheel(MouseEventArgs e) {
             if (e is HandledMouseEventArgs a) a.Handled = true;
-            if (e.Delta > 0 && Value + PressKey < Maximum + 1) Value += PressKey + 1;
-            if (e.Delta < 0 && Value - PressKey - 1 > Minimum) Value -= PressKey + 1;
+            if (e.Delta > 0 && Value + PressKey + 1 <= Maximum) Value += PressKey + 1;
+            if (e.Delta < 0 && Value - PressKey - 1 >= Minimum) Value -= PressKey + 1;
         }
     }
 }
