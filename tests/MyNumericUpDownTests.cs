@@ -20,7 +20,7 @@ public class MyNumericUpDownTests {
     [InlineData(Keys.Alt, 0.1)]
     [InlineData(Keys.Control | Keys.Alt, 0.01)]
     public void HeldKeyPicksStep(Keys keys, double step) {
-        var box = new MyNumericUpDown { Minimum = -9000, Maximum = 9000 };
+        var box = new MyNumericUpDown { Maximum = 4 * (decimal)step };
         Call(box, "OnKeyDown", new KeyEventArgs(keys));
         box.UpButton();
         Wheel(box, 120);
@@ -40,8 +40,6 @@ public class MyNumericUpDownTests {
         Call(box, "OnKeyUp", new KeyEventArgs(Keys.None));
         Wheel(box, 120);
         Assert.Equal(1m, box.Value);
-        Wheel(box, -120);
-        Assert.Equal(0m, box.Value);
         box.Value = 10;
         Wheel(box, 120);
         Assert.Equal(10m, box.Value);

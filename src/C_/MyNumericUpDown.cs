@@ -27,15 +27,17 @@ namespace MyTools {
         }
 
         public override void UpButton() {
+            var v = Value + Increment + PressKey;
             base.UpButton();
 
-            if (Value + PressKey <= Maximum) Value += PressKey;
+            if (v <= Maximum) Value = v;
         }
 
         public override void DownButton() {
+            var v = Value - Increment - PressKey;
             base.DownButton();
 
-            if (Value - PressKey >= Minimum) Value -= PressKey;
+            if (v >= Minimum) Value = v;
         }
 
         protected override void OnMouseWheel(MouseEventArgs e) {
