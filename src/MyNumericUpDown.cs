@@ -2,39 +2,39 @@ using System.Windows.Forms;
 
 namespace MyTools {
     public class MyNumericUpDown : NumericUpDown {
-        private decimal PressKey = 0;
+        private decimal ExtraStep = 0;
 
         protected override void OnKeyDown(KeyEventArgs e) {
-            PressKey = 0;
+            ExtraStep = 0;
             base.OnKeyDown(e);
 
-            if (e.Control && !e.Shift && !e.Alt) PressKey = 9;
-            if (!e.Control && e.Shift && !e.Alt) PressKey = 99;
-            if (e.Control && e.Shift && !e.Alt) PressKey = 999;
-            if (!e.Control && !e.Shift && e.Alt) PressKey = -0.9M;
-            if (e.Control && !e.Shift && e.Alt) PressKey = -0.99M;
+            if (e.Control && !e.Shift && !e.Alt) ExtraStep = 9;
+            if (!e.Control && e.Shift && !e.Alt) ExtraStep = 99;
+            if (e.Control && e.Shift && !e.Alt) ExtraStep = 999;
+            if (!e.Control && !e.Shift && e.Alt) ExtraStep = -0.9M;
+            if (e.Control && !e.Shift && e.Alt) ExtraStep = -0.99M;
         }
 
         protected override void OnKeyUp(KeyEventArgs e) {
-            PressKey = 0;
+            ExtraStep = 0;
             base.OnKeyUp(e);
 
-            if (e.Control && !e.Shift && !e.Alt) PressKey = 9;
-            if (!e.Control && e.Shift && !e.Alt) PressKey = 99;
-            if (e.Control && e.Shift && !e.Alt) PressKey = 999;
-            if (!e.Control && !e.Shift && e.Alt) PressKey = -0.9M;
-            if (e.Control && !e.Shift && e.Alt) PressKey = -0.99M;
+            if (e.Control && !e.Shift && !e.Alt) ExtraStep = 9;
+            if (!e.Control && e.Shift && !e.Alt) ExtraStep = 99;
+            if (e.Control && e.Shift && !e.Alt) ExtraStep = 999;
+            if (!e.Control && !e.Shift && e.Alt) ExtraStep = -0.9M;
+            if (e.Control && !e.Shift && e.Alt) ExtraStep = -0.99M;
         }
 
         public override void UpButton() {
-            var v = Value + Increment + PressKey;
+            var v = Value + Increment + ExtraStep;
             base.UpButton();
 
             if (v <= Maximum) Value = v;
         }
 
         public override void DownButton() {
-            var v = Value - Increment - PressKey;
+            var v = Value - Increment - ExtraStep;
             base.DownButton();
 
             if (v >= Minimum) Value = v;
@@ -42,8 +42,8 @@ namespace MyTools {
 
         protected override void OnMouseWheel(MouseEventArgs e) {
             if (e is HandledMouseEventArgs a) a.Handled = true;
-            if (e.Delta > 0 && Value + PressKey + 1 <= Maximum) Value += PressKey + 1;
-            if (e.Delta < 0 && Value - PressKey - 1 >= Minimum) Value -= PressKey + 1;
+            if (e.Delta > 0 && Value + ExtraStep + 1 <= Maximum) Value += ExtraStep + 1;
+            if (e.Delta < 0 && Value - ExtraStep - 1 >= Minimum) Value -= ExtraStep + 1;
         }
     }
 }
